@@ -1,0 +1,34 @@
+using TMPro;
+using UnityEngine;
+using UnityEngine.UI;
+//ゲーム終了時に画面に勝敗を表示する
+public class ScoreDisplay : MonoBehaviour
+{
+    public TextMeshProUGUI finish;
+    public TextMeshProUGUI whiteScore;
+    public TextMeshProUGUI blackScore;
+    //引数でとってきた値でどちらが勝ちか、あるいは引き分けかを判定、表示
+    public void Display(int[] conditions)
+    {
+        if (conditions[1] > conditions[2])
+        {
+            finish.text = "白の勝ち";
+        }
+        else if (conditions[1] < conditions[2])
+        {
+            finish.text = "黒の勝ち";
+        }
+        else if (conditions[1] == conditions[2])
+        {
+            Text textMeshPro = finish.GetComponent<Text>();
+            finish.text = "引き分け";
+        }
+    }
+
+    //リアルタイムで黒と白の駒の数を表示する
+    public void DisplayScoreRealTime(int[] conditions)
+    {
+        whiteScore.text = "白:" + conditions[1];
+        blackScore.text = "黒:" + conditions[2];
+    }
+}
