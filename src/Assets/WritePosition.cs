@@ -8,11 +8,11 @@ public class WritePosition : MonoBehaviour
     public void CreateTextFile()
     {
         //フォルダをdataPath直下に作成
-        System.IO.Directory.CreateDirectory(Application.dataPath + @"\Log");
+        System.IO.Directory.CreateDirectory(Application.dataPath + @"/Log");
 
         // パスを指定して、テキストファイルを作成
-        string path = Application.dataPath + @"\Log";
-        string fileName = @"\test.txt";
+        string path = Application.dataPath + @"/Log";
+        string fileName = @"/test.txt";
         File.Create(path + fileName).Close();
     }
 
@@ -21,7 +21,7 @@ public class WritePosition : MonoBehaviour
         int i, j;
 
         //// StreamWriter クラスのインスタンスを作成
-        StreamWriter Ttest = new StreamWriter(Application.dataPath + @"\Log\test.txt", false, Encoding.GetEncoding("UTF-8"));
+        StreamWriter Ttest = new StreamWriter(Application.dataPath + @"/Log/test.txt", false, Encoding.GetEncoding("UTF-8"));
 
         try
         {
