@@ -122,11 +122,14 @@ public class GameContoller : MonoBehaviour
                 putFlag[1] = 100;
                 passcheck = finishcheck.Fcheck(PutEnable);
                 if(passcheck[1] == 0){
+                    turn=0;
                     if(passFlag == 1){
                         turn = 2;
+                        scoredisplay.Display(finishFlag);
                     }
-                    turn=0;
                     passFlag = 1;
+                    checkFlag = 0;
+                    return;
                 }
                 Finish.text = "白の番";
             }
@@ -177,11 +180,14 @@ public class GameContoller : MonoBehaviour
                 putFlag[1] = 100;
                 passcheck = finishcheck.Fcheck(PutEnable);
                 if(passcheck[1] == 0){
+                    turn=1;
                     if(passFlag == 1){
                         turn = 2;
+                        scoredisplay.Display(finishFlag);
                     } 
-                    turn=1;
                     passFlag = 1;
+                    checkFlag = 0;
+                    return;
                 }
                 Finish.text = "黒の番";
             }
