@@ -1,11 +1,4 @@
-// A plain stand-in for the Unity engine: the UI text and TextMeshPro's text.
-namespace UnityEngine.UI
-{
-    public class Text : UnityEngine.Component
-    {
-    }
-}
-
+// A plain stand-in for the Unity engine: TextMeshPro's text.
 namespace TMPro
 {
     public class TextMeshProUGUI : UnityEngine.Component

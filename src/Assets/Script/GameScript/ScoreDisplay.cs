@@ -1,6 +1,5 @@
 using TMPro;
 using UnityEngine;
-using UnityEngine.UI;
 //ゲーム終了時に画面に勝敗を表示する
 public class ScoreDisplay : MonoBehaviour
 {
@@ -20,7 +19,6 @@ public class ScoreDisplay : MonoBehaviour
         }
         else if (conditions[1] == conditions[2])
         {
-            Text textMeshPro = finish.GetComponent<Text>();
             finish.text = "引き分け";
         }
     }
