@@ -7,26 +7,26 @@ public class ScoreDisplay : MonoBehaviour
     public TextMeshProUGUI whiteScore;
     public TextMeshProUGUI blackScore;
     //引数でとってきた値でどちらが勝ちか、あるいは引き分けかを判定、表示
-    public void Display(int[] conditions)
+    public void Display(int[] finishFlag)
     {
-        if (conditions[1] > conditions[2])
+        if (finishFlag[1] > finishFlag[2])
         {
             finish.text = "白の勝ち";
         }
-        else if (conditions[1] < conditions[2])
+        else if (finishFlag[1] < finishFlag[2])
         {
             finish.text = "黒の勝ち";
         }
-        else if (conditions[1] == conditions[2])
+        else if (finishFlag[1] == finishFlag[2])
         {
             finish.text = "引き分け";
         }
     }
 
     //リアルタイムで黒と白の駒の数を表示する
-    public void DisplayScoreRealTime(int[] conditions)
+    public void DisplayScoreRealTime(int[] finishFlag)
     {
-        whiteScore.text = "白:" + conditions[1];
-        blackScore.text = "黒:" + conditions[2];
+        whiteScore.text = "白:" + finishFlag[1];
+        blackScore.text = "黒:" + finishFlag[2];
     }
 }
