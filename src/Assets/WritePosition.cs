@@ -1,4 +1,3 @@
-using System;
 using System.IO;
 using System.Text;
 using UnityEngine;
@@ -42,7 +41,7 @@ public class WritePosition : MonoBehaviour
         {
             if (Ttest != null)
             {
-                ((IDisposable)Ttest).Dispose();
+                Ttest.Dispose();
             }
         }
     }
