@@ -20,7 +20,7 @@ public class WritePosition : MonoBehaviour
         int i, j;
 
         //// StreamWriter クラスのインスタンスを作成
-        StreamWriter Ttest = new StreamWriter(Application.dataPath + @"/Log/test.txt", false, Encoding.GetEncoding("UTF-8"));
+        StreamWriter writer = new StreamWriter(Application.dataPath + @"/Log/test.txt", false, Encoding.GetEncoding("UTF-8"));
 
         try
         {
@@ -28,20 +28,20 @@ public class WritePosition : MonoBehaviour
             {
                 for (j=7; j>=0; j--)
                 {
-                    Ttest.Write(conditions[i, j]);
-                    Ttest.Write(',');
+                    writer.Write(conditions[i, j]);
+                    writer.Write(',');
                 }
-                Ttest.Write("\n");
+                writer.Write("\n");
             }
 
             // ファイルを閉じる
-            Ttest.Close();
+            writer.Close();
         }
         finally
         {
-            if (Ttest != null)
+            if (writer != null)
             {
-                Ttest.Dispose();
+                writer.Dispose();
             }
         }
     }
